@@ -298,7 +298,7 @@ namespace AVFunnySpace
                                             string navigationToolStripIconsSource = reader.GetAttribute("Source");
                                             if (navigationToolStripIconsSource != "")
                                             {
-                                                System.Drawing.Bitmap icons = new System.Drawing.Bitmap(dir + '\\' + navigationToolStripIconsSource);
+                                                System.Drawing.Bitmap icons = new System.Drawing.Bitmap(Path.Combine(dir, navigationToolStripIconsSource));
 
                                                 BackBtn.Image = (System.Drawing.Image)icons.Clone(new Rectangle(0, 0, 24, 24),
                                                                                                      System.Drawing.Imaging.PixelFormat.Format32bppArgb); //24 24
@@ -316,7 +316,7 @@ namespace AVFunnySpace
                                             string NavigationToolStripBKG = reader.GetAttribute("Source");
                                             if (NavigationToolStripBKG != "")
                                             {
-                                                System.Drawing.Bitmap nbm = new System.Drawing.Bitmap(dir + '\\' + NavigationToolStripBKG);
+                                                System.Drawing.Bitmap nbm = new System.Drawing.Bitmap(Path.Combine(dir, NavigationToolStripBKG));
                                                 NavigationPanelStrip.BackgroundImage = nbm;
                                                 NavigationPanelStrip.BackgroundImageLayout = ImageLayout.Stretch;
                                             }
@@ -325,7 +325,7 @@ namespace AVFunnySpace
                                             string rssToolStripIconsSource = reader.GetAttribute("Source");
                                             if (rssToolStripIconsSource != "")
                                             {
-                                                System.Drawing.Bitmap icons = new System.Drawing.Bitmap(dir + '\\' + rssToolStripIconsSource);
+                                                System.Drawing.Bitmap icons = new System.Drawing.Bitmap(Path.Combine(dir, rssToolStripIconsSource));
 
                                                 ProceedBtn.Image = (System.Drawing.Image)icons.Clone(new Rectangle(0, 0, 24, 24),
                                                                                                         System.Drawing.Imaging.PixelFormat.Format32bppArgb); //24
@@ -339,7 +339,7 @@ namespace AVFunnySpace
                                             string RSS_TBBKG = reader.GetAttribute("Source");
                                             if (RSS_TBBKG != "")
                                             {
-                                                System.Drawing.Bitmap nbm = new System.Drawing.Bitmap(dir + '\\' + RSS_TBBKG);
+                                                System.Drawing.Bitmap nbm = new System.Drawing.Bitmap(Path.Combine(dir, RSS_TBBKG));
                                                 RssToolStrip.BackgroundImage = nbm;
                                                 RssToolStrip.BackgroundImageLayout = ImageLayout.Stretch;
                                             }
@@ -348,7 +348,7 @@ namespace AVFunnySpace
                                             string mediaListToolStripIconsSource = reader.GetAttribute("Source");
                                             if (mediaListToolStripIconsSource != "")
                                             {
-                                                System.Drawing.Bitmap icons = new System.Drawing.Bitmap(dir + '\\' + mediaListToolStripIconsSource);
+                                                System.Drawing.Bitmap icons = new System.Drawing.Bitmap(Path.Combine(dir, mediaListToolStripIconsSource));
 
                                                 downloadMediaBtn.Image = (System.Drawing.Image)icons.Clone(new Rectangle(0, 0, 24, 24),
                                                                                                               System.Drawing.Imaging.PixelFormat.Format32bppArgb);
@@ -362,7 +362,7 @@ namespace AVFunnySpace
                                             string MediaList_TBBKG = reader.GetAttribute("Source");
                                             if (MediaList_TBBKG != "")
                                             {
-                                                System.Drawing.Bitmap mtbm = new System.Drawing.Bitmap(dir + '\\' + MediaList_TBBKG);
+                                                System.Drawing.Bitmap mtbm = new System.Drawing.Bitmap(Path.Combine(dir, MediaList_TBBKG));
                                                 MediaToolStrip.BackgroundImage = mtbm;
                                                 MediaToolStrip.BackgroundImageLayout = ImageLayout.Stretch;
                                             }
@@ -371,7 +371,7 @@ namespace AVFunnySpace
                                             string Split_ON = reader.GetAttribute("Source");
                                             if (Split_ON != "")
                                             {
-                                                System.Drawing.Bitmap sfn = new System.Drawing.Bitmap(dir + '\\' + Split_ON);
+                                                System.Drawing.Bitmap sfn = new System.Drawing.Bitmap(Path.Combine(dir, Split_ON));
                                                 skinIL.Images.Add(sfn);
                                             }
                                             break;
@@ -379,7 +379,7 @@ namespace AVFunnySpace
                                             string Split_OFF = reader.GetAttribute("Source");
                                             if (Split_OFF != "")
                                             {
-                                                System.Drawing.Bitmap sbcf = new System.Drawing.Bitmap(dir + '\\' + Split_OFF);
+                                                System.Drawing.Bitmap sbcf = new System.Drawing.Bitmap(Path.Combine(dir, Split_OFF));
                                                 skinIL.Images.Add(sbcf);
 
                                                 if (splitContainer.Panel2Collapsed)
@@ -396,7 +396,7 @@ namespace AVFunnySpace
                                             string Split_bkg = reader.GetAttribute("Source");
                                             if (Split_bkg != "")
                                             {
-                                                System.Drawing.Bitmap nbm = new System.Drawing.Bitmap(dir + '\\' + Split_bkg);
+                                                System.Drawing.Bitmap nbm = new System.Drawing.Bitmap(Path.Combine(dir, Split_bkg));
                                                 splitButton.BackgroundImage = nbm;
                                                 splitButton.BackgroundImageLayout = ImageLayout.Stretch;
                                             }
@@ -606,7 +606,7 @@ namespace AVFunnySpace
                 channel.Tag = rss;
                 channel.BackColor = listsBackColor;
                 channel.ForeColor = listsTextColor;
-                RssCListView.Items.Insert(0, channel);
+                RssCListView.Items.Add(channel);
 
                 ColorizeRssList();
                 SaveChannels();
