@@ -149,7 +149,7 @@ namespace AVFunnySpace
                             Directory.CreateDirectory(Path.GetDirectoryName(saveFileDialog.FileName));
                         }
                         HttpWebRequest hr = (HttpWebRequest)HttpWebRequest.Create(simpleRSSItem.Enclosure);
-                        hr.Credentials = CredentialCache.DefaultCredentials;
+                        hr.UseDefaultCredentials = false;
                         HttpWebResponse res = (HttpWebResponse)hr.GetResponse();
                         string title = Path.GetFileName(res.ResponseUri.ToString());
                         res.Close();
@@ -269,13 +269,14 @@ namespace AVFunnySpace
         //Applying skin
         private void ApplySkin()
         {
+            XmlReader reader = null;
             try
             {
                 string dir = Path.GetDirectoryName(xmlSkinPath);
                 XmlReaderSettings settings = new XmlReaderSettings();
                 settings.ProhibitDtd = false;
                 settings.ValidationType = ValidationType.DTD;
-                XmlReader reader = XmlReader.Create(xmlSkinPath, settings);
+                reader = XmlReader.Create(xmlSkinPath, settings);
                 String root = reader.Name;
 
                 while (reader.Read())
@@ -310,6 +311,7 @@ namespace AVFunnySpace
                                                                                                      System.Drawing.Imaging.PixelFormat.Format32bppArgb); //24 24
                                                 FrwrdBtn.Image = (System.Drawing.Image)icons.Clone(new Rectangle(96, 0, 24, 24),
                                                                                                       System.Drawing.Imaging.PixelFormat.Format32bppArgb); //24 24
+                                                icons.Dispose();
                                             }
                                             break;
                                         case "Navigation_TB_bkg":
@@ -333,6 +335,7 @@ namespace AVFunnySpace
                                                                                                          System.Drawing.Imaging.PixelFormat.Format32bppArgb); //24
                                                 clearRSSListBtn.Image = (System.Drawing.Image)icons.Clone(new Rectangle(48, 0, 24, 24),
                                                                                                              System.Drawing.Imaging.PixelFormat.Format32bppArgb); //24
+                                                icons.Dispose();
                                             }
                                             break;
                                         case "RSS_TB_bkg":
@@ -356,6 +359,7 @@ namespace AVFunnySpace
                                                                                                                System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                                                 clearMediaBtn.Image = (System.Drawing.Image)icons.Clone(new Rectangle(48, 0, 22, 24),
                                                                                                            System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                                                icons.Dispose();
                                             }
                                             break;
                                         case "MediaList_TB_bkg":
@@ -372,6 +376,7 @@ namespace AVFunnySpace
                                             if (Split_ON != "")
                                             {
                                                 System.Drawing.Bitmap sfn = new System.Drawing.Bitmap(Path.Combine(dir, Split_ON));
+                                                skinIL.Images.Clear();
                                                 skinIL.Images.Add(sfn);
                                             }
                                             break;
@@ -440,12 +445,17 @@ namespace AVFunnySpace
                 }
                 
             }
-            catch (ArgumentException) //Null or empty skin path
+            catch (ArgumentException) when (String.IsNullOrEmpty(xmlSkinPath)) //Null or empty skin path
             {
             }
-            catch (Exception e1)//unknown key words or Xml file format is corrupted
+            catch (Exception e1)//unknown key words, missing image or Xml file format is corrupted
             {
                 InteropHelper.NativeMB(e1.Message, 0, "Funny Space");
+            }
+            finally
+            {
+                if (reader != null)
+                    reader.Close();
             }
         }
 
@@ -673,6 +683,7 @@ namespace AVFunnySpace
             Rectangle textBounds = node.Bounds;
             Graphics g = MediaCTreeView.CreateGraphics();
             textBounds.Width = (int)g.MeasureString(node.Text, MediaCTreeView.Font).Width + 6; //3 left and 3 rigth
+            g.Dispose();
             return textBounds;
         }
 
@@ -728,6 +739,8 @@ namespace AVFunnySpace
                         e.Graphics.DrawRectangle(focusPen, focusBounds);
                     }
                 }
+                brush.Dispose();
+                textBrush.Dispose();
             }
         }
      
@@ -800,7 +813,7 @@ namespace AVFunnySpace
             try
             {
                 toolStripProgressBar.Maximum = (int)e.MaximumProgress;
-                toolStripProgressBar.Value = (int)e.CurrentProgress;
+                toolStripProgressBar.Value = (int)Math.Max(0, Math.Min(e.CurrentProgress, e.MaximumProgress));
                 toolStripLabel1.Text = webBrowser.Document.Title;
             }
             catch (Exception) { }
@@ -967,7 +980,10 @@ namespace AVFunnySpace
                 SaveChannels();
                 ColorizeRssList();
             }
-            catch (Exception) { }
+            catch (Exception e1)
+            {
+                InteropHelper.NativeMB(e1.Message, 0, LanguageSettings.GetLangString(StringIDs.IDS_AVFS_FSCAPTION));
+            }
         }
 
         private void MediaCTreeView_MouseDown(object sender, MouseEventArgs e)
@@ -1099,7 +1115,7 @@ namespace AVFunnySpace
 
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    downloadQueue = new Queue();
+                    downloadQueue = Queue.Synchronized(new Queue());
                     trackList = new List<string>();
                     downloadedFile = 1;
                     downloadMediaBtn.Enabled = false;

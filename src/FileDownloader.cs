@@ -42,7 +42,7 @@ namespace AVFunnySpace
         public void AsyncDownload(string url, string destFolder)
         {
             HttpWebRequest current = (HttpWebRequest)WebRequest.Create(url);
-            current.Credentials = CredentialCache.DefaultCredentials;
+            current.UseDefaultCredentials = false;
             request = current;
             Thread thread = new Thread(delegate() { Download(current, destFolder); });
             thread.IsBackground = true;
