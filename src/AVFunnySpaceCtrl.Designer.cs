@@ -179,8 +179,8 @@ namespace AVFunnySpace
             this.NavigationPanelStrip.Padding = new System.Windows.Forms.Padding(0);
             this.NavigationPanelStrip.Size = new System.Drawing.Size(7, 29);
             this.NavigationPanelStrip.TabIndex = 4;
-            this.NavigationPanelStrip.MouseEnter += new System.EventHandler(this.toolStrip1_MouseEnter);
-            this.NavigationPanelStrip.MouseLeave += new System.EventHandler(this.toolStrip1_MouseLeave);
+            this.NavigationPanelStrip.MouseEnter += new System.EventHandler(this.NavigationPanelStrip_MouseEnter);
+            this.NavigationPanelStrip.MouseLeave += new System.EventHandler(this.NavigationPanelStrip_MouseLeave);
             // 
             // BackBtn
             // 
@@ -191,7 +191,7 @@ namespace AVFunnySpace
             this.BackBtn.Name = "BackBtn";
             this.BackBtn.Size = new System.Drawing.Size(23, 26);
             this.BackBtn.ToolTipText = "Back";
-            this.BackBtn.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.BackBtn.Click += new System.EventHandler(this.BackBtn_Click);
             // 
             // HomeBtn
             // 
@@ -203,7 +203,7 @@ namespace AVFunnySpace
             this.HomeBtn.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.HomeBtn.Size = new System.Drawing.Size(23, 26);
             this.HomeBtn.ToolTipText = "Home";
-            this.HomeBtn.Click += new System.EventHandler(this.toolStripButton3_Click);
+            this.HomeBtn.Click += new System.EventHandler(this.HomeBtn_Click);
             // 
             // RefrshBtn
             // 
@@ -213,7 +213,7 @@ namespace AVFunnySpace
             this.RefrshBtn.Name = "RefrshBtn";
             this.RefrshBtn.Size = new System.Drawing.Size(23, 26);
             this.RefrshBtn.ToolTipText = "Refresh";
-            this.RefrshBtn.Click += new System.EventHandler(this.toolStripButton4_Click);
+            this.RefrshBtn.Click += new System.EventHandler(this.RefrshBtn_Click);
             // 
             // StopBtn
             // 
@@ -223,7 +223,7 @@ namespace AVFunnySpace
             this.StopBtn.Name = "StopBtn";
             this.StopBtn.Size = new System.Drawing.Size(23, 26);
             this.StopBtn.ToolTipText = "Stop";
-            this.StopBtn.Click += new System.EventHandler(this.toolStripButton6_Click);
+            this.StopBtn.Click += new System.EventHandler(this.StopBtn_Click);
             // 
             // FrwrdBtn
             // 
@@ -233,7 +233,7 @@ namespace AVFunnySpace
             this.FrwrdBtn.Name = "FrwrdBtn";
             this.FrwrdBtn.Size = new System.Drawing.Size(23, 26);
             this.FrwrdBtn.ToolTipText = "Forward";
-            this.FrwrdBtn.Click += new System.EventHandler(this.toolStripButton2_Click);
+            this.FrwrdBtn.Click += new System.EventHandler(this.FrwrdBtn_Click);
             // 
             // RssListContextMenu
             // 
@@ -357,10 +357,10 @@ namespace AVFunnySpace
             this.webBrowser.TabIndex = 4;
             this.webBrowser.TabStop = false;
             this.webBrowser.Url = new System.Uri("about:blank", System.UriKind.Absolute);
-            this.webBrowser.ProgressChanged += new System.Windows.Forms.WebBrowserProgressChangedEventHandler(this.webBrowser1_ProgressChanged);
+            this.webBrowser.ProgressChanged += new System.Windows.Forms.WebBrowserProgressChangedEventHandler(this.webBrowser_ProgressChanged);
             this.webBrowser.Navigating += new System.Windows.Forms.WebBrowserNavigatingEventHandler(this.webBrowser_Navigating);
             this.webBrowser.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.webBrowser_DocumentCompleted);
-            this.webBrowser.FileDownload += new System.EventHandler(this.webBrowser1_FileDownload);
+            this.webBrowser.FileDownload += new System.EventHandler(this.webBrowser_FileDownload);
             // 
             // splitButton
             // 
@@ -376,7 +376,7 @@ namespace AVFunnySpace
             this.splitButton.TabIndex = 7;
             this.RSStoolTip.SetToolTip(this.splitButton, "Show/Hide RSS Control Panel");
             this.splitButton.UseVisualStyleBackColor = true;
-            this.splitButton.Click += new System.EventHandler(this.button1_Click_1);
+            this.splitButton.Click += new System.EventHandler(this.splitButton_Click);
             // 
             // WebStatusStrip
             // 
@@ -408,7 +408,7 @@ namespace AVFunnySpace
             this.toolStripButton1.Size = new System.Drawing.Size(23, 15);
             this.toolStripButton1.Text = "toolStripButton1";
             this.toolStripButton1.ToolTipText = "Back";
-            this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click_1);
+            this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
             // 
             // toolStripProgressBar
             // 
@@ -456,7 +456,7 @@ namespace AVFunnySpace
             this.MediaCTreeView.TabIndex = 15;
             this.MediaCTreeView.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.MediaCTreeView_NodeMouseDoubleClick);
             this.MediaCTreeView.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.MediaCTreeView_AfterCheck);
-            this.MediaCTreeView.DrawNode += new System.Windows.Forms.DrawTreeNodeEventHandler(this.MediaCListView_DrawNode);
+            this.MediaCTreeView.DrawNode += new System.Windows.Forms.DrawTreeNodeEventHandler(this.MediaCTreeView_DrawNode);
             this.MediaCTreeView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MediaCTreeView_MouseDown);
             // 
             // MediaListContextMenu
@@ -565,7 +565,7 @@ namespace AVFunnySpace
             this.saveOPMLBtn.Name = "saveOPMLBtn";
             this.saveOPMLBtn.Size = new System.Drawing.Size(23, 22);
             this.saveOPMLBtn.ToolTipText = "Export to OPML";
-            this.saveOPMLBtn.Click += new System.EventHandler(this.toolStripButton4_Click_1);
+            this.saveOPMLBtn.Click += new System.EventHandler(this.saveOPMLBtn_Click);
             // 
             // clearRSSListBtn
             // 
@@ -575,7 +575,7 @@ namespace AVFunnySpace
             this.clearRSSListBtn.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.clearRSSListBtn.Size = new System.Drawing.Size(23, 22);
             this.clearRSSListBtn.ToolTipText = "Clear RSS List";
-            this.clearRSSListBtn.Click += new System.EventHandler(this.toolStripButton2_Click_1);
+            this.clearRSSListBtn.Click += new System.EventHandler(this.clearRSSListBtn_Click);
             // 
             // toolStripSeparator1
             // 
@@ -642,7 +642,7 @@ namespace AVFunnySpace
             this.downloadMediaBtn.Name = "downloadMediaBtn";
             this.downloadMediaBtn.Size = new System.Drawing.Size(23, 22);
             this.downloadMediaBtn.ToolTipText = "Download checked";
-            this.downloadMediaBtn.Click += new System.EventHandler(this.downloadMediaBtn_Click1);
+            this.downloadMediaBtn.Click += new System.EventHandler(this.downloadMediaBtn_Click);
             // 
             // stopMediaDwnldBtn
             // 

@@ -693,7 +693,7 @@ namespace AVFunnySpace
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void MediaCListView_DrawNode(object sender, DrawTreeNodeEventArgs e)
+        private void MediaCTreeView_DrawNode(object sender, DrawTreeNodeEventArgs e)
         {
             if (e.Node.Bounds.Height != 0)
             {
@@ -746,12 +746,12 @@ namespace AVFunnySpace
      
  
         #region Navigation BarButton events Handlers
-        private void toolStrip1_MouseLeave(object sender, EventArgs e)
+        private void NavigationPanelStrip_MouseLeave(object sender, EventArgs e)
         {
             NavigationPanel.Size = new Size(7, NavigationPanel.Height);
         }
 
-        private void toolStrip1_MouseEnter(object sender, EventArgs e)
+        private void NavigationPanelStrip_MouseEnter(object sender, EventArgs e)
         {
             FrwrdBtn.Enabled = webBrowser.CanGoForward;
             BackBtn.Enabled = webBrowser.CanGoBack;
@@ -759,13 +759,13 @@ namespace AVFunnySpace
             NavigationPanel.Size = panelSize;
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e) //Back
+        private void BackBtn_Click(object sender, EventArgs e) //Back
         {
             if (webBrowser.CanGoBack)
                 webBrowser.GoBack();
         }
 
-        private void toolStripButton3_Click(object sender, EventArgs e) //Home
+        private void HomeBtn_Click(object sender, EventArgs e) //Home
         {
             try
             {
@@ -774,28 +774,28 @@ namespace AVFunnySpace
             catch (Exception) {}
         }
 
-        private void toolStripButton4_Click(object sender, EventArgs e) //Refresh
+        private void RefrshBtn_Click(object sender, EventArgs e) //Refresh
         {
             webBrowser.Refresh();
         }
 
-        private void toolStripButton6_Click(object sender, EventArgs e) //Stop
+        private void StopBtn_Click(object sender, EventArgs e) //Stop
         {
             webBrowser.Stop();
         }
 
-        private void toolStripButton2_Click(object sender, EventArgs e) //Forvard
+        private void FrwrdBtn_Click(object sender, EventArgs e) //Forvard
         {
             if (webBrowser.CanGoForward)
                 webBrowser.GoForward();
         }
 
-        private void toolStripButton1_Click_1(object sender, EventArgs e)
+        private void toolStripButton1_Click(object sender, EventArgs e)
         {
             webBrowser.Navigate(toolStripTextBox1.Text);
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void splitButton_Click(object sender, EventArgs e)
         {
             splitContainer.Panel2Collapsed = !splitContainer.Panel2Collapsed;
             if (splitContainer.Panel2Collapsed)
@@ -808,7 +808,7 @@ namespace AVFunnySpace
             }
         }
 
-        private void webBrowser1_ProgressChanged(object sender, WebBrowserProgressChangedEventArgs e)
+        private void webBrowser_ProgressChanged(object sender, WebBrowserProgressChangedEventArgs e)
         {
             try
             {
@@ -998,7 +998,7 @@ namespace AVFunnySpace
             MediaCTreeView.SelectedNode = mouseNode;
         }
 
-        private void webBrowser1_FileDownload(object sender, EventArgs e)
+        private void webBrowser_FileDownload(object sender, EventArgs e)
         {
             toolStripLabel1.Text = LanguageSettings.GetLangString(StringIDs.IDS_AVFS_DWNLF);
         }
@@ -1007,7 +1007,7 @@ namespace AVFunnySpace
         {
             MediaCTreeView.Nodes.Clear();
         }
-        private void toolStripButton2_Click_1(object sender, EventArgs e)
+        private void clearRSSListBtn_Click(object sender, EventArgs e)
         {
             RssCListView.Items.Clear();
         }
@@ -1023,7 +1023,7 @@ namespace AVFunnySpace
             }
         }
 
-        private void downloadMediaBtn_Click(object sender, EventArgs e)
+        private void webClientDownloadMedia_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1084,7 +1084,7 @@ namespace AVFunnySpace
             }
         }
 
-        private void downloadMediaBtn_Click1(object sender, EventArgs e)
+        private void downloadMediaBtn_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1200,7 +1200,7 @@ namespace AVFunnySpace
             }
         }
 
-        private void wc_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
+        private void webClient_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
             try
             {
@@ -1217,7 +1217,7 @@ namespace AVFunnySpace
 
         }
 
-        private void toolStripButton3_Click_1(object sender, EventArgs e)
+        private void webClientStopDownload_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1236,7 +1236,7 @@ namespace AVFunnySpace
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void toolStripButton4_Click_1(object sender, EventArgs e)
+        private void saveOPMLBtn_Click(object sender, EventArgs e)
         {
             try
             {
