@@ -24,7 +24,7 @@ namespace AVFunnySpace
         //Expanded size of the navigation panel
         Size panelSize;
 
-        string homePag;
+        string homePage;
 
         //Where opml will be saved
         string opmlPath = Application.StartupPath + "\\default.opml";
@@ -33,7 +33,7 @@ namespace AVFunnySpace
         WebClient webClient = new WebClient();
         FileDownloader fd = new FileDownloader();
         Queue downloadQueue; //Items waiting to be downloaded
-        List<string> trackList; //List used for M³U creating
+        List<string> trackList; //List used for M3U creating
 
         int downloadCount; //Count of selected items
 
@@ -102,8 +102,8 @@ namespace AVFunnySpace
         }
         public string HomePage
         {
-            get { return homePag; }
-            set { homePag = value; }
+            get { return homePage; }
+            set { homePage = value; }
         }
 
         void AdditionalInitialization()
@@ -460,7 +460,7 @@ namespace AVFunnySpace
         }
 
         /// <summary>
-        /// Parses a triple "red;green;red" - each part from 0 to 255.
+        /// Parses a triple "red;green;blue" - each part from 0 to 255.
         /// </summary>
         /// <param name="rgb"></param>
         /// <returns></returns>
@@ -587,7 +587,7 @@ namespace AVFunnySpace
                 return;
 
             Uri url = new Uri(Uri);
-            if (IsGenericRSS(Uri))
+            if (IsNewChannel(Uri))
             {
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 SimpleRSS rss = new SimpleRSS(Uri, true);
@@ -607,7 +607,7 @@ namespace AVFunnySpace
         }
         private void QuickChannelAdding(string Uri)
         {
-            if (IsGenericRSS(Uri))
+            if (IsNewChannel(Uri))
             {
                 SimpleRSS rss = new SimpleRSS(Uri, false);
                 ListViewItem channel = new ListViewItem();
@@ -642,7 +642,7 @@ namespace AVFunnySpace
         /// </summary>
         /// <param name="Uri"></param>
         /// <returns></returns>
-        private bool IsGenericRSS(string Uri)
+        private bool IsNewChannel(string Uri)
         {
             foreach (ListViewItem channel in RssCListView.Items)
             {
@@ -769,7 +769,7 @@ namespace AVFunnySpace
         {
             try
             {
-                webBrowser.Navigate(new Uri(homePag));
+                webBrowser.Navigate(new Uri(homePage));
             }
             catch (Exception) {}
         }
@@ -1335,14 +1335,14 @@ namespace AVFunnySpace
         {
             get
             {
-                return homePag;
+                return homePage;
             }
             set
             {
                 try
                 {
-                    homePag = value;
-                    webBrowser.Navigate(new Uri(homePag));
+                    homePage = value;
+                    webBrowser.Navigate(new Uri(homePage));
                 }
                 catch (Exception) { }
             }
