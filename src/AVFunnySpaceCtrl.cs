@@ -301,15 +301,15 @@ namespace AVFunnySpace
                                             {
                                                 System.Drawing.Bitmap icons = new System.Drawing.Bitmap(Path.Combine(dir, navigationToolStripIconsSource));
 
-                                                BackBtn.Image = (System.Drawing.Image)icons.Clone(new Rectangle(0, 0, 24, 24),
+                                                BackBtn.Image = icons.Clone(new Rectangle(0, 0, 24, 24),
                                                                                                      System.Drawing.Imaging.PixelFormat.Format32bppArgb); //24 24
-                                                HomeBtn.Image = (System.Drawing.Image)icons.Clone(new Rectangle(24, 0, 24, 24),
+                                                HomeBtn.Image = icons.Clone(new Rectangle(24, 0, 24, 24),
                                                                                                      System.Drawing.Imaging.PixelFormat.Format32bppArgb); //24 24
-                                                RefrshBtn.Image = (System.Drawing.Image)icons.Clone(new Rectangle(48, 0, 24, 24),
+                                                RefrshBtn.Image = icons.Clone(new Rectangle(48, 0, 24, 24),
                                                                                                        System.Drawing.Imaging.PixelFormat.Format32bppArgb); //24 24
-                                                StopBtn.Image = (System.Drawing.Image)icons.Clone(new Rectangle(72, 0, 24, 24),
+                                                StopBtn.Image = icons.Clone(new Rectangle(72, 0, 24, 24),
                                                                                                      System.Drawing.Imaging.PixelFormat.Format32bppArgb); //24 24
-                                                FrwrdBtn.Image = (System.Drawing.Image)icons.Clone(new Rectangle(96, 0, 24, 24),
+                                                FrwrdBtn.Image = icons.Clone(new Rectangle(96, 0, 24, 24),
                                                                                                       System.Drawing.Imaging.PixelFormat.Format32bppArgb); //24 24
                                                 icons.Dispose();
                                             }
@@ -318,8 +318,7 @@ namespace AVFunnySpace
                                             string NavigationToolStripBKG = reader.GetAttribute("Source");
                                             if (NavigationToolStripBKG != "")
                                             {
-                                                System.Drawing.Bitmap nbm = new System.Drawing.Bitmap(Path.Combine(dir, NavigationToolStripBKG));
-                                                NavigationPanelStrip.BackgroundImage = nbm;
+                                                NavigationPanelStrip.BackgroundImage = new System.Drawing.Bitmap(Path.Combine(dir, NavigationToolStripBKG));
                                                 NavigationPanelStrip.BackgroundImageLayout = ImageLayout.Stretch;
                                             }
                                             break;
@@ -329,11 +328,11 @@ namespace AVFunnySpace
                                             {
                                                 System.Drawing.Bitmap icons = new System.Drawing.Bitmap(Path.Combine(dir, rssToolStripIconsSource));
 
-                                                ProceedBtn.Image = (System.Drawing.Image)icons.Clone(new Rectangle(0, 0, 24, 24),
+                                                ProceedBtn.Image = icons.Clone(new Rectangle(0, 0, 24, 24),
                                                                                                         System.Drawing.Imaging.PixelFormat.Format32bppArgb); //24
-                                                saveOPMLBtn.Image = (System.Drawing.Image)icons.Clone(new Rectangle(24, 0, 24, 24),
+                                                saveOPMLBtn.Image = icons.Clone(new Rectangle(24, 0, 24, 24),
                                                                                                          System.Drawing.Imaging.PixelFormat.Format32bppArgb); //24
-                                                clearRSSListBtn.Image = (System.Drawing.Image)icons.Clone(new Rectangle(48, 0, 24, 24),
+                                                clearRSSListBtn.Image = icons.Clone(new Rectangle(48, 0, 24, 24),
                                                                                                              System.Drawing.Imaging.PixelFormat.Format32bppArgb); //24
                                                 icons.Dispose();
                                             }
@@ -342,8 +341,7 @@ namespace AVFunnySpace
                                             string RSS_TBBKG = reader.GetAttribute("Source");
                                             if (RSS_TBBKG != "")
                                             {
-                                                System.Drawing.Bitmap nbm = new System.Drawing.Bitmap(Path.Combine(dir, RSS_TBBKG));
-                                                RssToolStrip.BackgroundImage = nbm;
+                                                RssToolStrip.BackgroundImage = new System.Drawing.Bitmap(Path.Combine(dir, RSS_TBBKG));
                                                 RssToolStrip.BackgroundImageLayout = ImageLayout.Stretch;
                                             }
                                             break;
@@ -353,11 +351,11 @@ namespace AVFunnySpace
                                             {
                                                 System.Drawing.Bitmap icons = new System.Drawing.Bitmap(Path.Combine(dir, mediaListToolStripIconsSource));
 
-                                                downloadMediaBtn.Image = (System.Drawing.Image)icons.Clone(new Rectangle(0, 0, 24, 24),
+                                                downloadMediaBtn.Image = icons.Clone(new Rectangle(0, 0, 24, 24),
                                                                                                               System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-                                                stopMediaDwnldBtn.Image = (System.Drawing.Image)icons.Clone(new Rectangle(24, 0, 24, 24),
+                                                stopMediaDwnldBtn.Image = icons.Clone(new Rectangle(24, 0, 24, 24),
                                                                                                                System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-                                                clearMediaBtn.Image = (System.Drawing.Image)icons.Clone(new Rectangle(48, 0, 22, 24),
+                                                clearMediaBtn.Image = icons.Clone(new Rectangle(48, 0, 22, 24),
                                                                                                            System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                                                 icons.Dispose();
                                             }
@@ -366,8 +364,7 @@ namespace AVFunnySpace
                                             string MediaList_TBBKG = reader.GetAttribute("Source");
                                             if (MediaList_TBBKG != "")
                                             {
-                                                System.Drawing.Bitmap mtbm = new System.Drawing.Bitmap(Path.Combine(dir, MediaList_TBBKG));
-                                                MediaToolStrip.BackgroundImage = mtbm;
+                                                MediaToolStrip.BackgroundImage = new System.Drawing.Bitmap(Path.Combine(dir, MediaList_TBBKG));
                                                 MediaToolStrip.BackgroundImageLayout = ImageLayout.Stretch;
                                             }
                                             break;
@@ -375,17 +372,16 @@ namespace AVFunnySpace
                                             string Split_ON = reader.GetAttribute("Source");
                                             if (Split_ON != "")
                                             {
-                                                System.Drawing.Bitmap sfn = new System.Drawing.Bitmap(Path.Combine(dir, Split_ON));
+                                                System.Drawing.Bitmap splitOnImage = new System.Drawing.Bitmap(Path.Combine(dir, Split_ON));
                                                 skinIL.Images.Clear();
-                                                skinIL.Images.Add(sfn);
+                                                skinIL.Images.Add(splitOnImage);
                                             }
                                             break;
                                         case "Split_BTN_OFF":
                                             string Split_OFF = reader.GetAttribute("Source");
                                             if (Split_OFF != "")
                                             {
-                                                System.Drawing.Bitmap sbcf = new System.Drawing.Bitmap(Path.Combine(dir, Split_OFF));
-                                                skinIL.Images.Add(sbcf);
+                                                skinIL.Images.Add(new System.Drawing.Bitmap(Path.Combine(dir, Split_OFF)));
 
                                                 if (splitContainer.Panel2Collapsed)
                                                 {
@@ -401,8 +397,7 @@ namespace AVFunnySpace
                                             string Split_bkg = reader.GetAttribute("Source");
                                             if (Split_bkg != "")
                                             {
-                                                System.Drawing.Bitmap nbm = new System.Drawing.Bitmap(Path.Combine(dir, Split_bkg));
-                                                splitButton.BackgroundImage = nbm;
+                                                splitButton.BackgroundImage = new System.Drawing.Bitmap(Path.Combine(dir, Split_bkg));
                                                 splitButton.BackgroundImageLayout = ImageLayout.Stretch;
                                             }
                                             break;
